@@ -1,0 +1,89 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class RateController : MonoBehaviour
+{
+    public static RateController instance;
+    //Object
+    public GameObject _PopupRate;
+    private string _linkRate = "RateSnowTempleRun.txt";
+
+    private string _AppID = "YOUR_APP_ID";
+    private int _num = 10;
+
+    private void Awake()
+    {
+        instance = this;
+       
+    }
+
+    public void ShowPopup()
+    {
+        _PopupRate.SetActive(true);
+    }
+    public void HidePopup()
+    {
+        _PopupRate.SetActive(false);
+    }
+
+    public void Rate()
+    {
+        HidePopup();
+        if (CheckRate() == true)
+        {
+            ShowPopup();
+        }
+       
+    }
+    public void btnRateClick()
+    {
+        HidePopup();
+
+        Application.OpenURL("market://details?id=com.dradetro.snowtemplerun");
+        PlayerStats stats = GameProfile.SharedInstance.Player;
+        stats.AddCoins(2000);
+        
+    }
+    public bool CheckRate()
+    {
+        // _linkRate is only a PlayerPrefs key, not a file path.
+        string _content_file = GetStringFromPrefab(_linkRate);
+        if (_content_file != string.Empty)
+        {
+            // First call stores 1; later calls raise it to 10, and the call after that returns
+            // true. int.Parse throws if the saved text isn't a number.
+            if (int.Parse(_content_file.Trim()) == _num)
+            {
+                // Storing 60 puts the count above _num, so no branch matches again and the popup
+                // never returns.
+                SaveStringToPrefab(_linkRate, (_num + 50) + string.Empty);
+                return true;
+            }
+            else if (int.Parse(_content_file.Trim()) < _num)
+            {
+                SaveStringToPrefab(_linkRate, (int.Parse(_content_file.Trim()) + 1) + string.Empty);
+            }
+        }
+        else
+        {
+            SaveStringToPrefab(_linkRate, 1 + string.Empty);
+        }
+        return false;
+    }
+
+
+    public void SaveStringToPrefab(string key, string content)
+    {
+        PlayerPrefs.SetString(key, content);
+        PlayerPrefs.Save();
+    }
+    public string GetStringFromPrefab(string key)
+    {
+        string readText = string.Empty;
+        if (PlayerPrefs.HasKey(key))
+        {
+            readText = PlayerPrefs.GetString(key);
+        }
+        return readText;
+    }
+}
