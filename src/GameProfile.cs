@@ -1,0 +1,5 @@
+public class GameProfile
+{
+    public static GameProfile SharedInstance = new GameProfile();
+    public PlayerStats Player = new PlayerStats();
+}
