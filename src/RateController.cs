@@ -47,21 +47,21 @@ public class RateController : MonoBehaviour
     public bool CheckRate()
     {
         // _linkRate is only a PlayerPrefs key, not a file path.
-        string _content_file = GetStringFromPrefab(_linkRate);
-        if (_content_file != string.Empty)
+        string savedCount = GetStringFromPrefab(_linkRate);
+        if (savedCount != string.Empty)
         {
             // First call stores 1; later calls raise it to 10, and the call after that returns
             // true. int.Parse throws if the saved text isn't a number.
-            if (int.Parse(_content_file.Trim()) == _num)
+            if (int.Parse(savedCount.Trim()) == _num)
             {
                 // Storing 60 puts the count above _num, so no branch matches again and the popup
                 // never returns.
                 SaveStringToPrefab(_linkRate, (_num + 50) + string.Empty);
                 return true;
             }
-            else if (int.Parse(_content_file.Trim()) < _num)
+            else if (int.Parse(savedCount.Trim()) < _num)
             {
-                SaveStringToPrefab(_linkRate, (int.Parse(_content_file.Trim()) + 1) + string.Empty);
+                SaveStringToPrefab(_linkRate, (int.Parse(savedCount.Trim()) + 1) + string.Empty);
             }
         }
         else
