@@ -6,7 +6,7 @@ public class RateController : MonoBehaviour
     public static RateController instance;
     //Object
     public GameObject _PopupRate;
-    private string _linkRate = "RateSnowTempleRun.txt";
+    private string _rateKey = "RateSnowTempleRun.txt";
 
     private string _AppID = "YOUR_APP_ID";
     private int _num = 10;
@@ -46,8 +46,8 @@ public class RateController : MonoBehaviour
     }
     public bool CheckRate()
     {
-        // _linkRate is only a PlayerPrefs key, not a file path.
-        string savedCount = GetStringFromPrefab(_linkRate);
+        // _rateKey is only a PlayerPrefs key, not a file path.
+        string savedCount = GetStringFromPrefab(_rateKey);
         if (savedCount != string.Empty)
         {
             // First call stores 1; later calls raise it to 10, and the call after that returns
@@ -56,17 +56,17 @@ public class RateController : MonoBehaviour
             {
                 // Storing 60 puts the count above _num, so no branch matches again and the popup
                 // never returns.
-                SaveStringToPrefab(_linkRate, (_num + 50) + string.Empty);
+                SaveStringToPrefab(_rateKey, (_num + 50) + string.Empty);
                 return true;
             }
             else if (int.Parse(savedCount.Trim()) < _num)
             {
-                SaveStringToPrefab(_linkRate, (int.Parse(savedCount.Trim()) + 1) + string.Empty);
+                SaveStringToPrefab(_rateKey, (int.Parse(savedCount.Trim()) + 1) + string.Empty);
             }
         }
         else
         {
-            SaveStringToPrefab(_linkRate, 1 + string.Empty);
+            SaveStringToPrefab(_rateKey, 1 + string.Empty);
         }
         return false;
     }
