@@ -40,8 +40,7 @@ public class RateController : MonoBehaviour
         HidePopup();
 
         Application.OpenURL("market://details?id=com.dradetro.snowtemplerun");
-        PlayerStats stats = GameProfile.SharedInstance.Player;
-        stats.AddCoins(2000);
+        GameProfile.SharedInstance.Player.AddCoins(2000);
         
     }
     public bool CheckRate()
