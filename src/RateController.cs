@@ -9,7 +9,7 @@ public class RateController : MonoBehaviour
     private string _rateKey = "RateSnowTempleRun.txt";
 
     private string _AppID = "YOUR_APP_ID";
-    private int _num = 10;
+    private int _showAfterCalls = 10;
 
     private void Awake()
     {
@@ -51,14 +51,14 @@ public class RateController : MonoBehaviour
         {
             // First call stores 1; later calls raise it to 10, and the call after that returns
             // true. int.Parse throws if the saved text isn't a number.
-            if (int.Parse(savedCount.Trim()) == _num)
+            if (int.Parse(savedCount.Trim()) == _showAfterCalls)
             {
-                // Storing 60 puts the count above _num, so no branch matches again and the popup
+                // Storing 60 puts the count above _showAfterCalls, so no branch matches again and the popup
                 // never returns.
-                SaveStringToPrefab(_rateKey, (_num + 50) + string.Empty);
+                SaveStringToPrefab(_rateKey, (_showAfterCalls + 50) + string.Empty);
                 return true;
             }
-            else if (int.Parse(savedCount.Trim()) < _num)
+            else if (int.Parse(savedCount.Trim()) < _showAfterCalls)
             {
                 SaveStringToPrefab(_rateKey, (int.Parse(savedCount.Trim()) + 1) + string.Empty);
             }
